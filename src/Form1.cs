@@ -601,7 +601,7 @@ namespace AIDA64DisplayControlCenter
         }
 
         /// <summary>
-        /// Saves settings only when the form closes normally.
+        /// Saves settings whenever the form closes, also from the 退出 menu.
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -939,8 +939,8 @@ namespace AIDA64DisplayControlCenter
 
         private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Ends the process directly. FormClosing does not run on this path, so settings are
-            // not saved here.
+            // Closes the form first, so FormClosing saves the settings, then ends the process.
+            this.Close();
             Environment.Exit(0);
         }
 
