@@ -1,0 +1,112 @@
+using System.IO.MemoryMappedFiles;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AIDA64DisplayControlCenter.Tests
+{
+    public class SensorTests
+    {
+        const string Readings =
+            "<sys><id>SCPUCLK</id><label>CPU Clock</label><value>3600</value></sys>" +
+            "<sys><id>SCPUUTI</id><label>CPU Utilization</label><value>12</value></sys>" +
+            "<temp><id>TCPU</id><label>CPU</label><value>45</value></temp>" +
+            "<duty><id>DCPU</id><label>CPU Fan Duty</label><value>40</value></duty>" +
+            "<pwr><id>PCPUPKG</id><label>CPU Package</label><value>44.5</value></pwr>";
+
+        [Fact]
+        public void Opening_needs_a_port_and_locks_the_baud_rate_until_closed()
+        {
+            using (var board = new Board())
+            using (var app = new FormDriver())
+            {
+                Button open = app.Get<Button>("btnOpenCOM");
+                app.Call("btnOpenCOM_Click");
+                Assert.Equal(new[] { "请先选择串口" }, app.Messages);
+                Assert.Equal("打开串口", open.Text);
+
+                app.OpenPort(board.Port);
+                Assert.Equal("关闭串口", open.Text);
+                Assert.False(app.Get<ComboBox>("cbBaudRate").Enabled);
+                Assert.True(app.Get<CheckBox>("cbShowGIF").Enabled);
+                Assert.True(app.Get<Timer>("timer1").Enabled);
+
+                app.Call("btnOpenCOM_Click");
+                Assert.Equal("打开串口", open.Text);
+                Assert.True(app.Get<ComboBox>("cbBaudRate").Enabled);
+                Assert.False(app.Get<CheckBox>("cbShowGIF").Enabled);
+                Assert.False(app.Get<Timer>("timer1").Enabled);
+
+                app.OpenPort(board.Port, 1);
+                Assert.Equal("关闭串口", open.Text);
+                Assert.False(app.Get<CheckBox>("cbShowGIF").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Each_tick_sends_the_ticked_reading_at_the_pointer_in_the_board_format()
+        {
+            using (MemoryMappedFile share = Sensors.Publish(Readings))
+            using (var board = new Board())
+            using (var app = new FormDriver())
+            {
+                app.Tick("cbSCPUCLK", "cbTCPU", "cbPCPUPKG");
+                app.OpenPort(board.Port);
+                app.Get<Timer>("timer1").Stop();
+
+                app.Call("timer1_Tick");
+                app.Call("timer2_Tick");
+                app.Call("timer1_Tick");
+                app.Call("timer2_Tick");
+                app.Call("timer1_Tick");
+
+                Assert.Equal("?SCPUCLK=3.60!?TCPU=45!?PCPUPKG=44!", board.Text());
+                Assert.Equal("连接状态：已连接", app.Get<Label>("lbConnectState").Text);
+                Assert.Empty(app.Messages);
+            }
+        }
+
+        [Fact]
+        public void Without_the_shared_memory_it_warns_once_and_sends_nothing()
+        {
+            using (var board = new Board())
+            using (var app = new FormDriver())
+            {
+                app.Tick("cbTCPU");
+                app.OpenPort(board.Port);
+                app.Get<Timer>("timer1").Stop();
+
+                app.Call("timer1_Tick");
+                app.Call("timer1_Tick");
+
+                Assert.Equal(new[] { "请开启AIDA64内存共享功能！" }, app.Messages);
+                Assert.Equal("", board.Text());
+            }
+        }
+
+        [Fact]
+        public void Timer2_moves_to_the_next_ticked_reading_and_wraps_at_the_end()
+        {
+            using (MemoryMappedFile share = Sensors.Publish(Readings))
+            using (var board = new Board())
+            using (var app = new FormDriver())
+            {
+                app.Tick("cbSCPUUTI", "cbTCPU");
+                app.OpenPort(board.Port);
+                app.Get<Timer>("timer1").Stop();
+
+                app.Call("timer1_Tick");
+                app.Call("timer2_Tick");
+                app.Call("timer1_Tick");
+                app.Call("timer2_Tick");
+                app.Call("timer1_Tick");
+                Assert.Equal("?SCPUUTI=12!?TCPU=45!?SCPUUTI=12!", board.Text());
+
+                NumericUpDown seconds = app.Get<NumericUpDown>("numericUpDown1");
+                seconds.Value = 3;
+                Assert.Equal(3000, app.Get<Timer>("timer2").Interval);
+                seconds.Value = 0;
+                Assert.Equal(5, app.Get<Timer>("timer2").Interval);
+            }
+        }
+    }
+}
