@@ -4,6 +4,7 @@ using System.IO.Ports;
 using System.Xml.Linq;
 using System.IO.MemoryMappedFiles;
 using System.Collections.Generic;
+using System.Linq;
 using System.Management;
 using System.Diagnostics;
 using System.Drawing;
@@ -733,10 +734,10 @@ namespace AIDA64DisplayControlCenter
                 #region[image text]
                 DirectoryInfo TheFolder = new DirectoryInfo(filePath);
                 //遍历文件夹
-                foreach (FileInfo NextFile in TheFolder.GetFiles())
+                foreach (FileInfo NextFile in TheFolder.GetFiles().OrderBy(f => f.Name))
                 {
-                    // Files are not sorted here, so frame order is whatever GetFiles returns.
-                    SourceFile = TheFolder + "\\" + NextFile.Name;
+                    // Frames play in the order of their file names.
+                    SourceFile = NextFile.FullName;
 
                     // Gray2Binaryzation also sends the frame and sleeps, so this call paces
                     // playback.
@@ -902,6 +903,8 @@ namespace AIDA64DisplayControlCenter
                         catch
                         {
                             MessageBox.Show("图片分辨率必须为128x64！");
+                            // Ends the row loop too, so the box shows once per frame.
+                            i = buffer.GetLength(0);
                             break;
                         }
 

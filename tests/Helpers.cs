@@ -106,7 +106,7 @@ namespace AIDA64DisplayControlCenter.Tests
         public Board()
         {
             Directory.CreateDirectory(folder);
-            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "board.sh");
+            string script = Path.Combine(Path.GetDirectoryName(typeof(Board).Assembly.Location), "board.sh");
             socat = Process.Start(new ProcessStartInfo("bash", $"\"{script}\" \"{Port}\" \"{Log}\"") { UseShellExecute = false });
             for (int i = 0; i < 100 && !File.Exists(Port); i++) Thread.Sleep(50);
         }
