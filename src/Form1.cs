@@ -635,6 +635,9 @@ namespace AIDA64DisplayControlCenter
             Properties.Settings.Default.playSpeed =Convert.ToInt32(numericUpDown2.Value);
             #endregion
             Properties.Settings.Default.Save();
+            // Takes the icon out of the tray while the window still exists. Under Mono, disposed
+            // later, it fails and its finalizer then crashes or hangs the end of the process.
+            notifyIcon1.Dispose();
         }
 
         private void 更新ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -948,11 +951,12 @@ namespace AIDA64DisplayControlCenter
         }
 
         /// <summary>
-        /// Restores from the tray and puts the window back in the taskbar.
+        /// Restores from the tray and puts the window back in the taskbar. Being out of the taskbar
+        /// also counts as minimized: under Mono the window rebuilt for it reports Normal.
         /// </summary>
         private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (this.WindowState == FormWindowState.Minimized)
+            if (this.WindowState == FormWindowState.Minimized || !this.ShowInTaskbar)
             {
                 this.WindowState = FormWindowState.Normal;
                 this.Activate();
