@@ -13,7 +13,12 @@ namespace AIDA64DisplayControlCenter
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1());
+            // Runs without a main form: Mono activates a main form after its Load, which brings a
+            // window that Load minimized to the tray back on screen. The loop ends with the form.
+            Form1 form = new Form1();
+            form.FormClosed += (sender, e) => Application.ExitThread();
+            form.Show();
+            Application.Run();
         }
     }
 }

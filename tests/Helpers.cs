@@ -29,6 +29,16 @@ namespace AIDA64DisplayControlCenter.Tests
 
         public FormDriver(Action<Properties.Settings> saved = null)
         {
+            Save(saved);
+            closer.Tick += (s, e) => CloseMessageBoxes();
+            closer.Start();
+            Form.Show();
+            Pump(300);
+        }
+
+        /// <summary>Puts the settings as a start finds them: the defaults, then what saved sets.</summary>
+        public static void Save(Action<Properties.Settings> saved)
+        {
             // Mono's Reset reloads the saved file, so each setting is put back to its default here.
             foreach (SettingsProperty setting in Properties.Settings.Default.Properties)
             {
@@ -36,10 +46,6 @@ namespace AIDA64DisplayControlCenter.Tests
                     .ConvertFromInvariantString((string)setting.DefaultValue);
             }
             if (saved != null) saved(Properties.Settings.Default);
-            closer.Tick += (s, e) => CloseMessageBoxes();
-            closer.Start();
-            Form.Show();
-            Pump(300);
         }
 
         public T Get<T>(string field)

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -39,10 +41,35 @@ namespace AIDA64DisplayControlCenter.Tests
                 app.Call("启动时最小化ToolStripMenuItem_Click");
                 Assert.False(item.Checked);
             }
-            using (var app = new FormDriver(settings => settings.StartMini = true))
+
+            // The next start, through the program's own Main: its window must stay off the screen.
+            FormDriver.Save(settings => settings.StartMini = true);
+            string onScreen = null;
+            bool inTaskbar = true;
+            var look = new Timer { Interval = 1500 };
+            look.Tick += (s, e) =>
             {
-                FormDriver.Pump(700);
-                Assert.False(app.Form.ShowInTaskbar);
+                look.Stop();
+                onScreen = Xdotool("search --onlyvisible --name AIDA64");
+                Form1 form = Application.OpenForms.OfType<Form1>().Single();
+                inTaskbar = form.ShowInTaskbar;
+                form.Close();
+            };
+            look.Start();
+            typeof(Form1).Assembly.GetType("AIDA64DisplayControlCenter.Program")
+                .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.False(inTaskbar);
+            Assert.Equal("", onScreen);
+        }
+
+        static string Xdotool(string arguments)
+        {
+            var start = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process xdotool = Process.Start(start))
+            {
+                string output = xdotool.StandardOutput.ReadToEnd();
+                xdotool.WaitForExit();
+                return output;
             }
         }
 
@@ -96,8 +123,8 @@ namespace AIDA64DisplayControlCenter.Tests
                 try
                 {
                     // A user's clicks on 设置, then on 退出 below it.
-                    Process.Start("xdotool", "search --sync --onlyvisible --name AIDA64 " +
-                        "mousemove --window %1 33 16 click 1 sleep 1 mousemove --window %1 62 93 click 1").WaitForExit();
+                    Xdotool("search --sync --onlyvisible --name AIDA64 " +
+                        "mousemove --window %1 33 16 click 1 sleep 1 mousemove --window %1 62 93 click 1");
 
                     Assert.True(program.WaitForExit(20000));
                     Assert.Equal(0, program.ExitCode);
