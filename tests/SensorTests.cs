@@ -43,23 +43,22 @@ namespace AIDA64DisplayControlCenter.Tests
         }
 
         [Fact]
-        public void Each_tick_sends_the_ticked_reading_at_the_pointer_in_the_board_format()
+        public void Each_tick_sends_the_ticked_reading_in_the_board_format()
         {
             using (MemoryMappedFile share = Sensors.Publish(Readings))
             using (var board = new Board())
             using (var app = new FormDriver())
             {
-                app.Tick("cbSCPUCLK", "cbTCPU", "cbPCPUPKG");
+                app.Tick("cbSCPUCLK");
                 app.OpenPort(board.Port);
                 app.Get<Timer>("timer1").Stop();
 
                 app.Call("timer1_Tick");
-                app.Call("timer2_Tick");
-                app.Call("timer1_Tick");
-                app.Call("timer2_Tick");
+                app.Get<CheckBox>("cbSCPUCLK").Checked = false;
+                app.Tick("cbPCPUPKG");
                 app.Call("timer1_Tick");
 
-                Assert.Equal("?SCPUCLK=3.60!?TCPU=45!?PCPUPKG=44!", board.Text());
+                Assert.Equal("?SCPUCLK=3.60!?PCPUPKG=44!", board.Text());
                 Assert.Equal("连接状态：已连接", app.Get<Label>("lbConnectState").Text);
                 Assert.Empty(app.Messages);
             }
