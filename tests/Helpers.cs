@@ -135,9 +135,9 @@ namespace AIDA64DisplayControlCenter.Tests
             return File.ReadAllBytes(Log);
         }
 
-        public string Text(int atLeast = int.MaxValue)
+        public string Text()
         {
-            return Encoding.ASCII.GetString(Received(atLeast));
+            return Encoding.ASCII.GetString(Received());
         }
 
         public void Dispose()
