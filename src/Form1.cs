@@ -161,6 +161,9 @@ namespace AIDA64DisplayControlCenter
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
+            // Mono scales the form for its font but not MaximumSize, and clamps the window rebuilt
+            // for leaving the taskbar to it; the size the form starts at is its maximum.
+            this.MaximumSize = this.Size;
             string[] PortList = SerialPort.GetPortNames();
 
 

@@ -33,8 +33,10 @@ namespace AIDA64DisplayControlCenter.Tests
         [Fact]
         public void Start_minimized_toggles_its_tick_and_a_saved_tick_starts_in_the_tray()
         {
+            System.Drawing.Size normalStart;
             using (var app = new FormDriver())
             {
+                normalStart = app.Form.Size;
                 ToolStripMenuItem item = app.Get<ToolStripMenuItem>("启动时最小化ToolStripMenuItem");
                 app.Call("启动时最小化ToolStripMenuItem_Click");
                 Assert.True(item.Checked);
@@ -42,10 +44,12 @@ namespace AIDA64DisplayControlCenter.Tests
                 Assert.False(item.Checked);
             }
 
-            // The next start, through the program's own Main: its window must stay off the screen.
+            // The next start, through the program's own Main: its window must stay off the screen,
+            // and a double-click on the tray icon must bring it back whole, as a normal start shows it.
             FormDriver.Save(settings => settings.StartMini = true);
             string onScreen = null;
             bool inTaskbar = true;
+            System.Drawing.Size restored = System.Drawing.Size.Empty;
             var look = new Timer { Interval = 1500 };
             look.Tick += (s, e) =>
             {
@@ -53,6 +57,10 @@ namespace AIDA64DisplayControlCenter.Tests
                 onScreen = Xdotool("search --onlyvisible --name AIDA64");
                 Form1 form = Application.OpenForms.OfType<Form1>().Single();
                 inTaskbar = form.ShowInTaskbar;
+                typeof(Form1).GetMethod("notifyIcon1_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                FormDriver.Pump(1000);
+                restored = form.Size;
                 form.Close();
             };
             look.Start();
@@ -60,6 +68,7 @@ namespace AIDA64DisplayControlCenter.Tests
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             Assert.False(inTaskbar);
             Assert.Equal("", onScreen);
+            Assert.Equal(normalStart, restored);
         }
 
         static string Xdotool(string arguments)
