@@ -9,6 +9,7 @@ using System.Management;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -345,7 +346,7 @@ namespace AIDA64DisplayControlCenter
                             AIDA64Item item_SCPUCLK = new AIDA64Item();
                             item_SCPUCLK.id = ele.Element("id").Value;
                             // Divides by 1000 and keeps two decimals, e.g. "3600" becomes "3.60".
-                            string _temp_item_SCPUCLK = (Convert.ToDouble(ele.Element("value").Value) / 1000).ToString("f2");
+                            string _temp_item_SCPUCLK = (Convert.ToDouble(ele.Element("value").Value, CultureInfo.InvariantCulture) / 1000).ToString("f2", CultureInfo.InvariantCulture);
                             string _str_item_SCPUCLK = _temp_item_SCPUCLK.Substring(0, (_temp_item_SCPUCLK.Length));
                             item_SCPUCLK.value = _str_item_SCPUCLK;
                             // Every item is added whether or not its box is checked. timer1_Tick
@@ -474,7 +475,7 @@ namespace AIDA64DisplayControlCenter
                             item_PCPUPKG.id = ele.Element("id").Value;
                             // Rounds to a whole number, with halves going to the even neighbour:
                             // "45.7" gives "46", "44.5" gives "44".
-                            string str_PCPUPKG = (Convert.ToInt32(Convert.ToDouble(ele.Element("value").Value))).ToString();
+                            string str_PCPUPKG = (Convert.ToInt32(Convert.ToDouble(ele.Element("value").Value, CultureInfo.InvariantCulture))).ToString();
                             item_PCPUPKG.value = str_PCPUPKG;
 
                             item_PCPUPKG.selected = cbPCPUPKG.Checked;
@@ -556,7 +557,8 @@ namespace AIDA64DisplayControlCenter
                                 messageboxisshow2 = true;
                                 MessageBox.Show("诶呀，连接断开了");
                             }
-                            while (!serialPort1.IsOpen)
+                            // One try per tick; the next tick tries again.
+                            if (!serialPort1.IsOpen)
                             {
                                 try
                                 {

@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.IO.MemoryMappedFiles;
+using System.IO.Ports;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,22 +47,62 @@ namespace AIDA64DisplayControlCenter.Tests
         [Fact]
         public void Each_tick_sends_the_ticked_reading_in_the_board_format()
         {
+            // AIDA64 writes a decimal point whatever the locale; here the locale's is a comma.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (MemoryMappedFile share = Sensors.Publish(Readings))
+                using (var board = new Board())
+                using (var app = new FormDriver())
+                {
+                    app.Tick("cbSCPUCLK");
+                    app.OpenPort(board.Port);
+                    app.Get<Timer>("timer1").Stop();
+
+                    app.Call("timer1_Tick");
+                    app.Get<CheckBox>("cbSCPUCLK").Checked = false;
+                    app.Tick("cbPCPUPKG");
+                    app.Call("timer1_Tick");
+
+                    Assert.Equal("?SCPUCLK=3.60!?PCPUPKG=44!", board.Text());
+                    Assert.Equal("连接状态：已连接", app.Get<Label>("lbConnectState").Text);
+                    Assert.Empty(app.Messages);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void A_port_that_is_not_open_is_tried_once_a_tick_until_it_opens()
+        {
             using (MemoryMappedFile share = Sensors.Publish(Readings))
             using (var board = new Board())
             using (var app = new FormDriver())
             {
-                app.Tick("cbSCPUCLK");
+                app.Tick("cbTCPU");
                 app.OpenPort(board.Port);
                 app.Get<Timer>("timer1").Stop();
+                SerialPort port = app.Get<SerialPort>("serialPort1");
+                port.Close();
+                port.PortName = board.Port + ".gone";
 
+                // Gives the port back later, so that a tick that waits for it ends too.
+                using (new System.Threading.Timer(s => port.PortName = board.Port, null, 3000, System.Threading.Timeout.Infinite))
+                {
+                    app.Call("timer1_Tick");
+                    Assert.False(port.IsOpen);
+                    Assert.Equal("连接状态：未连接", app.Get<Label>("lbConnectState").Text);
+                    Assert.Equal(new[] { "诶呀，连接断开了" }, app.Messages);
+                    FormDriver.Pump(3500);
+                }
                 app.Call("timer1_Tick");
-                app.Get<CheckBox>("cbSCPUCLK").Checked = false;
-                app.Tick("cbPCPUPKG");
                 app.Call("timer1_Tick");
-
-                Assert.Equal("?SCPUCLK=3.60!?PCPUPKG=44!", board.Text());
-                Assert.Equal("连接状态：已连接", app.Get<Label>("lbConnectState").Text);
-                Assert.Empty(app.Messages);
+                Assert.Equal("?TCPU=45!", board.Text());
+                Assert.Single(app.Messages);
             }
         }
 
