@@ -40,7 +40,7 @@ namespace AIDA64DisplayControlCenter
 
 
         /// <summary>
-        /// Each flag lets its warning box show once. Opening the port clears both so the warnings
+        /// Each flag lets its warning boxes show once. Opening the port clears both so the warnings
         /// can appear again.
         /// </summary>
         private bool messageboxisshow = false;
@@ -266,6 +266,8 @@ namespace AIDA64DisplayControlCenter
             }
             else
             {
+                // Stops the animation first, so its thread does not write to the closed port.
+                cbShowGIF.Checked = false;
                 serialPort1.Close();
                 cbBaudRate.Enabled = true;
                 btnOpenCOM.Text = "打开串口";
@@ -574,7 +576,12 @@ namespace AIDA64DisplayControlCenter
                     }
                     catch
                     {
-                        MessageBox.Show("串口连接出错");
+                        // Shown once, like the box above: the timer ticks on under a box.
+                        if (messageboxisshow2 == false)
+                        {
+                            messageboxisshow2 = true;
+                            MessageBox.Show("串口连接出错");
+                        }
                         return;
                     }
                 }
@@ -611,6 +618,8 @@ namespace AIDA64DisplayControlCenter
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Stops the animation, whose thread would go on using the port and the preview.
+            cbShowGIF.Checked = false;
             Properties.Settings.Default.COM = cbCOM.Text;
             #region[save data]
             Properties.Settings.Default.FCPU = cbFCPU.Checked;
@@ -687,7 +696,20 @@ namespace AIDA64DisplayControlCenter
                 serialPort1.Write("?GifShow=0!");
 
                 threadStart = new System.Threading.ThreadStart(dothis);
-                thread = new System.Threading.Thread(threadStart);
+                thread = new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        threadStart();
+                    }
+                    catch (Exception ex) when (!(ex is ThreadAbortException))
+                    {
+                        // A write that fails, as when the board is unplugged, ends the animation as
+                        // unticking does.
+                        BeginInvoke(new Action(() => cbShowGIF.Checked = false));
+                    }
+                });
+                thread.IsBackground = true;
                 thread.Start();
 
             }
@@ -698,12 +720,20 @@ namespace AIDA64DisplayControlCenter
                 timer1.Enabled = t1;
                 timer2.Enabled = t2;
 
-                serialPort1.Write(new byte[] { 0xaa, 0x22 }, 0, 2);
-                // The port is closed, then reopened after a one-second pause. The sleep runs on
-                // the UI thread.
-                serialPort1.Close();
-                Thread.Sleep(1000);
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.Write(new byte[] { 0xaa, 0x22 }, 0, 2);
+                    // The port is closed, then reopened after a one-second pause. The sleep runs on
+                    // the UI thread.
+                    serialPort1.Close();
+                    Thread.Sleep(1000);
+                    serialPort1.Open();
+                }
+                catch (Exception ex)
+                {
+                    // If only reopening failed, timer1, when running, tries again on each tick.
+                    MessageBox.Show(ex.Message, "Error:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
             }
         }
         /// <summary>
@@ -748,8 +778,18 @@ namespace AIDA64DisplayControlCenter
                     SourceFile = NextFile.FullName;
 
                     // Gray2Binaryzation also sends the frame and sleeps, so this call paces
-                    // playback.
-                    BinaryzatedImg.BackgroundImage = Gray2Binaryzation(Img2Gray(new Bitmap(SourceFile)));
+                    // playback. The preview is set on the UI thread, and the frame it replaces freed.
+                    using (Bitmap source = new Bitmap(SourceFile))
+                    using (Bitmap gray = Img2Gray(source))
+                    {
+                        Bitmap binary = Gray2Binaryzation(gray);
+                        BinaryzatedImg.BeginInvoke(new Action(() =>
+                        {
+                            Image shown = BinaryzatedImg.BackgroundImage;
+                            BinaryzatedImg.BackgroundImage = binary;
+                            if (shown != null) shown.Dispose();
+                        }));
+                    }
                 }
                 #endregion
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.IO.MemoryMappedFiles;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -47,8 +48,11 @@ namespace AIDA64DisplayControlCenter.Tests
                     app.Get<TextBox>("tbSelectedPath").Text = folder;
                     app.OpenPort(board.Port);
                     CheckBox showGif = app.Get<CheckBox>("cbShowGIF");
+                    // Controls may then be touched only on the thread that made them, as on Windows.
+                    Control.CheckForIllegalCrossThreadCalls = true;
 
                     showGif.Checked = true;
+                    Assert.True(app.Get<System.Threading.Thread>("thread").IsBackground);
                     byte[] expected = GifShow.Concat(GifShow)
                         .Concat(new byte[] { 0xaa, 0x55 }).Concat(Packed(0x01))
                         .Concat(new byte[] { 0xaa, 0x55 }).Concat(Packed(0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff))
@@ -64,26 +68,70 @@ namespace AIDA64DisplayControlCenter.Tests
                     Assert.True(app.Get<System.IO.Ports.SerialPort>("serialPort1").IsOpen);
                     Assert.True(app.Get<Timer>("timer1").Enabled);
                     Assert.True(app.Get<Timer>("timer2").Enabled);
+
+                    // Closing the port while it plays stops the animation before the port closes.
+                    showGif.Checked = true;
+                    FormDriver.Pump(300);
+                    app.Call("btnOpenCOM_Click");
+                    FormDriver.Pump(500);
+                    Assert.False(showGif.Checked);
+                    Assert.False(app.Get<System.Threading.Thread>("thread").IsAlive);
+                    Assert.False(app.Get<System.IO.Ports.SerialPort>("serialPort1").IsOpen);
+                    log = board.Received();
+                    Assert.Equal(new byte[] { 0xaa, 0x22 }, log.Skip(log.Length - 2));
                 }
             }
             finally
             {
+                Control.CheckForIllegalCrossThreadCalls = false;
                 Directory.Delete(folder, true);
             }
         }
 
         [Fact]
-        public void An_empty_custom_path_ends_the_worker_at_once()
+        public void An_empty_custom_path_ends_the_worker_at_once_and_unticking_survives_a_lost_board()
         {
-            using (var board = new Board())
+            var board = new Board();
             using (var app = new FormDriver())
             {
                 app.Get<RadioButton>("rbCostom").Checked = true;
                 app.OpenPort(board.Port);
+                CheckBox showGif = app.Get<CheckBox>("cbShowGIF");
 
-                app.Get<CheckBox>("cbShowGIF").Checked = true;
-
+                showGif.Checked = true;
                 Assert.Equal(GifShow.Concat(GifShow), board.Received());
+
+                board.Dispose();
+                showGif.Checked = false;
+                Assert.Single(app.Messages);
+                Assert.True(app.Get<Timer>("timer1").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Losing_the_board_while_it_plays_unticks_the_animation_and_the_readings_warn_once()
+        {
+            var board = new Board();
+            using (MemoryMappedFile share = Sensors.Publish("<temp><id>TCPU</id><label>CPU</label><value>45</value></temp>"))
+            using (var app = new FormDriver())
+            {
+                app.Get<RadioButton>("rbBili").Checked = true;
+                app.Tick("cbTCPU");
+                app.OpenPort(board.Port);
+                app.Get<Timer>("timer1").Stop();
+                CheckBox showGif = app.Get<CheckBox>("cbShowGIF");
+
+                showGif.Checked = true;
+                board.Received(3000);
+                board.Dispose();
+                FormDriver.Pump(1000);
+                Assert.False(showGif.Checked);
+                Assert.Single(app.Messages);
+
+                app.Call("timer1_Tick");
+                app.Call("timer1_Tick");
+                Assert.Equal(2, app.Messages.Count);
+                Assert.Equal("串口连接出错", app.Messages[1]);
             }
         }
 
