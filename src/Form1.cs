@@ -663,7 +663,14 @@ namespace AIDA64DisplayControlCenter
             }
             // '#' separates the SSID from the password, and '!' ends the frame, the same framing
             // as sensor values.
-            serialPort1.Write("?OTAUpdate=" + tbSSID.Text + "#" + tbPassword.Text + "!");
+            try
+            {
+                serialPort1.Write("?OTAUpdate=" + tbSSID.Text + "#" + tbPassword.Text + "!");
+            }
+            catch
+            {
+                MessageBox.Show("串口连接出错");
+            }
         }
 
         private void 捐助ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -98,6 +98,10 @@ namespace AIDA64DisplayControlCenter.Tests
                 app.Get<TextBox>("tbPassword").Text = "secret";
                 app.Call("更新ToolStripMenuItem_Click");
                 Assert.Equal("?OTAUpdate=home#secret!", board.Text());
+
+                app.Call("btnOpenCOM_Click");
+                app.Call("更新ToolStripMenuItem_Click");
+                Assert.Equal("串口连接出错", app.Messages.Last());
             }
         }
 
