@@ -978,9 +978,11 @@ namespace AIDA64DisplayControlCenter
 
         private void btnSelectPath_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog SelectPath = new FolderBrowserDialog();
-            SelectPath.ShowDialog();
-            tbSelectedPath.Text = SelectPath.SelectedPath;
+            using (FolderBrowserDialog SelectPath = new FolderBrowserDialog())
+            {
+                if (SelectPath.ShowDialog() == DialogResult.OK)
+                    tbSelectedPath.Text = SelectPath.SelectedPath;
+            }
         }
 
         /// <summary>
