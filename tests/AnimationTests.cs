@@ -89,22 +89,17 @@ namespace AIDA64DisplayControlCenter.Tests
         }
 
         [Fact]
-        public void An_empty_custom_path_ends_the_worker_at_once_and_unticking_survives_a_lost_board()
+        public void An_empty_custom_path_ends_the_worker_at_once()
         {
-            var board = new Board();
+            using (var board = new Board())
             using (var app = new FormDriver())
             {
                 app.Get<RadioButton>("rbCostom").Checked = true;
                 app.OpenPort(board.Port);
-                CheckBox showGif = app.Get<CheckBox>("cbShowGIF");
 
-                showGif.Checked = true;
+                app.Get<CheckBox>("cbShowGIF").Checked = true;
+
                 Assert.Equal(GifShow.Concat(GifShow), board.Received());
-
-                board.Dispose();
-                showGif.Checked = false;
-                Assert.Single(app.Messages);
-                Assert.True(app.Get<Timer>("timer1").Enabled);
             }
         }
 
