@@ -294,7 +294,6 @@ namespace AIDA64DisplayControlCenter
                 MemoryMappedFile aidaMemShareFile = MemoryMappedFile.OpenExisting("AIDA64_SensorValues");
                 MemoryMappedViewAccessor aidaMemShareView = aidaMemShareFile.CreateViewAccessor();
 
-                TestAIDA64 = TestAIDA64 == null ? "" : TestAIDA64;
                 // Each byte becomes one char, so only single-byte text comes through unchanged.
                 for (int position = 0; position < aidaMemShareView.Capacity; position++)
                 {
@@ -304,7 +303,6 @@ namespace AIDA64DisplayControlCenter
                 // The view spans the whole mapping, so zero bytes after the text are removed
                 // before parsing.
                 TestAIDA64 = TestAIDA64.Replace("\0", "");
-                TestAIDA64 = TestAIDA64 == null ? "" : TestAIDA64;
                 aidaMemShareView.Dispose();
                 aidaMemShareFile.Dispose();
                 // The closing tag is added only on success. If opening the share fails, the string
@@ -348,9 +346,7 @@ namespace AIDA64DisplayControlCenter
                             AIDA64Item item_SCPUCLK = new AIDA64Item();
                             item_SCPUCLK.id = ele.Element("id").Value;
                             // Divides by 1000 and keeps two decimals, e.g. "3600" becomes "3.60".
-                            string _temp_item_SCPUCLK = (Convert.ToDouble(ele.Element("value").Value, CultureInfo.InvariantCulture) / 1000).ToString("f2", CultureInfo.InvariantCulture);
-                            string _str_item_SCPUCLK = _temp_item_SCPUCLK.Substring(0, (_temp_item_SCPUCLK.Length));
-                            item_SCPUCLK.value = _str_item_SCPUCLK;
+                            item_SCPUCLK.value = (Convert.ToDouble(ele.Element("value").Value, CultureInfo.InvariantCulture) / 1000).ToString("f2", CultureInfo.InvariantCulture);
                             // Every item is added whether or not its box is checked. timer1_Tick
                             // filters on selected.
                             item_SCPUCLK.selected = cbSCPUCLK.Checked;
@@ -365,11 +361,11 @@ namespace AIDA64DisplayControlCenter
                             items.Add(item_SCPUUTI);
                             break;
                         case "SMEMUTI":
-                            AIDA64Item item_SEMEUTI = new AIDA64Item();
-                            item_SEMEUTI.id = ele.Element("id").Value;
-                            item_SEMEUTI.value = ele.Element("value").Value;
-                            item_SEMEUTI.selected = cbSMEMUTI.Checked;
-                            items.Add(item_SEMEUTI);
+                            AIDA64Item item_SMEMUTI = new AIDA64Item();
+                            item_SMEMUTI.id = ele.Element("id").Value;
+                            item_SMEMUTI.value = ele.Element("value").Value;
+                            item_SMEMUTI.selected = cbSMEMUTI.Checked;
+                            items.Add(item_SMEMUTI);
                             break;
                         case "SGPU1CLK":
                             AIDA64Item item_SGPU1CLK = new AIDA64Item();
@@ -856,7 +852,7 @@ namespace AIDA64DisplayControlCenter
             {
                 for (int j = 0; j < Height; j++) //Y
                 {
-                    gray = curBitmap.GetPixel(i, j).R * 299 / 1000 + curBitmap.GetPixel(i, j).G * 587 / 1000 + curBitmap.GetPixel(i, j).B * 114 / 1000; ;
+                    gray = curBitmap.GetPixel(i, j).R * 299 / 1000 + curBitmap.GetPixel(i, j).G * 587 / 1000 + curBitmap.GetPixel(i, j).B * 114 / 1000;
                     bmp.SetPixel(i, j, Color.FromArgb(gray, gray, gray));
                 }
             }
